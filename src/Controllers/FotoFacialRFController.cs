@@ -4,7 +4,6 @@ using System.Data.Entity.Validation;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using PatientForms.Models;
 
 namespace PatientForms.Controllers
 {

@@ -12,7 +12,6 @@ namespace PatientForms
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            throw new UnintentionalCodeFirstException();
         }
     
         public virtual DbSet<Cervical> Cervicals { get; set; }

@@ -52,7 +52,6 @@ namespace PatientForms
         public string list_equipment4 { get; set; }
         public string list_equipment5 { get; set; }
         public string signature { get; set; }
-        public int id { get; set; }
         public string areas_to_be_treated { get; set; }
         public string picture1 { get; set; }
         public string picture2 { get; set; }

@@ -4,15 +4,7 @@ namespace PatientForms
     
     public partial class Palomar
     {
-        public int id { get; set; }
-        public string client_name { get; set; }
-        public Nullable<int> client_id { get; set; }
         public Nullable<int> skin_type { get; set; }
-        public Nullable<System.DateTime> date1 { get; set; }
-        public Nullable<System.DateTime> date2 { get; set; }
-        public Nullable<System.DateTime> date3 { get; set; }
-        public Nullable<System.DateTime> date4 { get; set; }
-        public Nullable<System.DateTime> date5 { get; set; }
         public string treatment_site1 { get; set; }
         public string treatment_site2 { get; set; }
         public string treatment_site3 { get; set; }
@@ -133,11 +125,6 @@ namespace PatientForms
         public Nullable<int> see_notes3 { get; set; }
         public Nullable<int> see_notes4 { get; set; }
         public Nullable<int> see_notes5 { get; set; }
-        public string initials1 { get; set; }
-        public string initials2 { get; set; }
-        public string initials3 { get; set; }
-        public string initials4 { get; set; }
-        public string initials5 { get; set; }
         public string comments1 { get; set; }
         public string comments2 { get; set; }
         public string comments3 { get; set; }

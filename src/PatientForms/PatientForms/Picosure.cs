@@ -6,9 +6,6 @@ namespace PatientForms
     {
         public string client_name { get; set; }
         public Nullable<int> skin_type { get; set; }
-        public Nullable<System.DateTime> date1 { get; set; }
-        public Nullable<System.DateTime> date2 { get; set; }
-        public Nullable<System.DateTime> date3 { get; set; }
         public string treatment_site1 { get; set; }
         public string treatment_site2 { get; set; }
         public string treatment_site3 { get; set; }
@@ -33,9 +30,6 @@ namespace PatientForms
         public string laser_and_wavelength1 { get; set; }
         public string laser_and_wavelength2 { get; set; }
         public string laser_and_wavelength3 { get; set; }
-        public string spot_size1 { get; set; }
-        public string spot_size2 { get; set; }
-        public string spot_size3 { get; set; }
         public string fluence1 { get; set; }
         public string fluence2 { get; set; }
         public string fluence3 { get; set; }
@@ -75,7 +69,6 @@ namespace PatientForms
         public Nullable<int> pre_photo_taken { get; set; }
         public Nullable<int> post_photo_taken { get; set; }
         public Nullable<int> client_id { get; set; }
-        public int id { get; set; }
         public Nullable<int> t_day { get; set; }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using PatientForms.Models;
 
 namespace PatientForms.Controllers
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using PatientForms.Models;
 
 namespace PatientForms.Controllers
 {
@@ -33,7 +32,7 @@ namespace PatientForms.Controllers
 
         public ActionResult Edit(int id)
         {
-            Fractora c = db.Fractoras.Where(x => x.client_id == id).FirstOrDefault();
+            Fractora c = db.Fractoras.Where(x => x.patient_id == id).FirstOrDefault();
             return View(c);
         }
 
@@ -49,7 +48,7 @@ namespace PatientForms.Controllers
             {
                 TempData["updateMessage"] = "Record Updated...";
             }
-            return RedirectToAction("Edit", "Fractora", new { id = f.client_id });
+            return RedirectToAction("Edit", "Fractora", new { id = f.patient_id });
         }
     }
 }
