@@ -172,7 +172,7 @@ namespace PatientForms.Tests
         }
 
         [Fact]
-        public void Fractora_is_saved()
+        public void Fractora_is_saved_and_updated()
         {
             var id = Next();
             var save = new FractoraController();
@@ -182,6 +182,13 @@ namespace PatientForms.Tests
             Assert.Equal("Ann Lee", saved.patient_name);
             Assert.Equal(Day, saved.date1);
             Assert.Equal("lip", saved.loc1);
+
+            var update = new FractoraController();
+            update.Update(new Fractora { patient_id = id, patient_name = "Ann Park", date1 = Day, loc1 = "brow" });
+            Assert.Equal("Record Updated Successfully", update.TempData["updateMessage"]);
+            var updated = Model<Fractora>(new FractoraController().Edit(id));
+            Assert.Equal("Ann Park", updated.patient_name);
+            Assert.Equal("brow", updated.loc1);
         }
 
         [Fact]
@@ -208,6 +215,9 @@ namespace PatientForms.Tests
             var formaface = new FormafaceController();
             formaface.Update(new Formaface { client_id = Next() });
             Assert.Equal("Record not Updated...", formaface.TempData["updateMessage"]);
+            var fractora = new FractoraController();
+            fractora.Update(new Fractora { patient_id = Next() });
+            Assert.Equal("Record Not Updated...", fractora.TempData["updateMessage"]);
             // FotoFacialRF's Update has no catch: the error goes to the site's error page.
             Assert.Throws<NullReferenceException>(() => new FotoFacialRFController().Update(new FotoFacialRF { client_id = Next() }));
         }
