@@ -4,7 +4,8 @@ using System.Web.Mvc;
 
 namespace PatientForms.Tests
 {
-    // Client and patient ids that no earlier run has used, so that each test finds only its own record.
+    // Client and patient ids from a random start, so that each test finds only its own record,
+    // and the model of the view that an action returns.
     internal static class Ids
     {
         private static int last = new Random().Next(1, 1000000000);
