@@ -13,6 +13,8 @@ namespace PatientForms.Controllers
         {
             return View();
         }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(FotoFacial foto)
         {
             db.FotoFacials.Add(foto);
@@ -23,6 +25,8 @@ namespace PatientForms.Controllers
 
         //update for fotofacial
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Update(FotoFacial o)
         {
             try
@@ -85,13 +89,28 @@ namespace PatientForms.Controllers
 
 
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult delete(int id)
         {
             FotoFacial c = db.FotoFacials.Where(x => x.client_id == id).FirstOrDefault();
+            if (c == null)
+            {
+                return HttpNotFound();
+            }
             db.FotoFacials.Remove(c);
             db.SaveChanges();
             TempData["saveMessage"] = "Record delted successfully";
             return RedirectToAction("Create");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

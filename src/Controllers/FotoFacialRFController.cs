@@ -16,29 +16,33 @@ namespace PatientForms.Controllers
         }
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(FotoFacialRF foto)
         {
             try
             {
                 db.FotoFacialRFs.Add(foto);
                 db.SaveChanges();
+                TempData["saveMessage"] = "Record Saved Successfully";
             }
             catch(Exception ex)
             {
                 Console.Write(ex);
-
+                TempData["saveMessage"] = "Record not Saved";
             }
             
-            TempData["saveMessage"] = "Record Saved Successfully";
             return RedirectToAction("Create");
         }
 
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
         //update for fotofacial
         public ActionResult Update(FotoFacialRF foto)
         {
-            FotoFacialRF f = db.FotoFacialRFs.Where(x => x.client_id == foto.client_id).FirstOrDefault();
+            try
+            {
+                FotoFacialRF f = db.FotoFacialRFs.Where(x => x.client_id == foto.client_id).FirstOrDefault();
                 f.client_id = foto.client_id;
                 f.client_name = foto.client_name;
                 f.skin_type = foto.skin_type;
@@ -162,6 +166,11 @@ namespace PatientForms.Controllers
 
                 db.SaveChanges();
                 TempData["updateMessage"] = "Record Updated Successfully";
+            }
+            catch (Exception e)
+            {
+                TempData["updateMessage"] = "Record Not Updated...";
+            }
             return RedirectToAction("Edit", "FotoFacialRF", new { id = foto.client_id });
         }
 
@@ -175,14 +184,28 @@ namespace PatientForms.Controllers
         }
 
 
-        [HttpGet]
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult delete(int id)
         {
             FotoFacialRF c = db.FotoFacialRFs.Where(x => x.client_id == id).FirstOrDefault();
+            if (c == null)
+            {
+                return HttpNotFound();
+            }
             db.FotoFacialRFs.Remove(c);
             db.SaveChanges();
             TempData["saveMessage"] = "Record deleted successfully";
             return View("Create");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

@@ -62,6 +62,10 @@ namespace PatientForms.Tests
             var save = new FotoFacialRFController();
             save.Save(new FotoFacialRF { client_id = id, client_name = "Ann Lee", t_day = 1, date1 = Day, energy1 = "12J" });
             Assert.Equal("Record Saved Successfully", save.TempData["saveMessage"]);
+            // PostgreSQL refuses a NUL in text: the failed save must not be reported as saved.
+            var failed = new FotoFacialRFController();
+            failed.Save(new FotoFacialRF { client_id = Next(), client_name = "Ann\0Lee" });
+            Assert.Equal("Record not Saved", failed.TempData["saveMessage"]);
             var saved = Model<FotoFacialRF>(new FotoFacialRFController().Edit(id));
             Assert.Equal("Ann Lee", saved.client_name);
             Assert.Equal(Day, saved.date1);
@@ -218,8 +222,9 @@ namespace PatientForms.Tests
             var fractora = new FractoraController();
             fractora.Update(new Fractora { patient_id = Next() });
             Assert.Equal("Record Not Updated...", fractora.TempData["updateMessage"]);
-            // FotoFacialRF's Update has no catch: the error goes to the site's error page.
-            Assert.Throws<NullReferenceException>(() => new FotoFacialRFController().Update(new FotoFacialRF { client_id = Next() }));
+            var fotoFacialRF = new FotoFacialRFController();
+            fotoFacialRF.Update(new FotoFacialRF { client_id = Next() });
+            Assert.Equal("Record Not Updated...", fotoFacialRF.TempData["updateMessage"]);
         }
     }
 }

@@ -24,6 +24,7 @@ namespace PatientForms.Controllers
 
         MediFormEntities db = new MediFormEntities();
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(Picosure picosure)
         {
             try
@@ -48,6 +49,7 @@ namespace PatientForms.Controllers
             return View("Edit", data);
         }
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Update(Picosure picosure)
         {
 
@@ -136,16 +138,30 @@ namespace PatientForms.Controllers
             return RedirectToAction("Edit", "Picosure", new { id = picosure.client_id });
         }
 
-        [HttpGet]
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult delete(int id)
         {
             var data = db.Picosures.Where(x => x.client_id == id).FirstOrDefault();
+            if (data == null)
+            {
+                return HttpNotFound();
+            }
             db.Picosures.Remove(data);
             db.SaveChanges();
             TempData["saveMessage"] = "Record delted successfully";
             return View("Create");
 
 
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
     }

@@ -17,6 +17,8 @@ namespace PatientForms.Controllers
 
         //save data
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(Cervical cervical)
         {
             db.Cervicals.Add(cervical);
@@ -28,6 +30,8 @@ namespace PatientForms.Controllers
 
 
        //update records
+       [HttpPost]
+       [ValidateAntiForgeryToken]
        public ActionResult Update(Cervical c)
         {
             try
@@ -106,13 +110,28 @@ namespace PatientForms.Controllers
 
         //delete
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult delete(int id)
         {
             Cervical c = db.Cervicals.Where(x => x.patient_id == id).FirstOrDefault();
+            if (c == null)
+            {
+                return HttpNotFound();
+            }
             db.Cervicals.Remove(c);
             db.SaveChanges();
             TempData["saveMessage"] = "Record delted successfully";
             return View("Create");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
 

@@ -14,6 +14,8 @@ namespace PatientForms.Controllers
         {
             return View();
         }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(Facialvein fv)
         {
             db.Facialveins.Add(fv);
@@ -29,6 +31,8 @@ namespace PatientForms.Controllers
             return View(c);
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Update(Facialvein f)
         {
             try
@@ -102,13 +106,28 @@ namespace PatientForms.Controllers
             }
             return RedirectToAction("Edit", "Facialvein", new { id = f.patient_id });
         }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult delete(int id)
         {
             Facialvein c = db.Facialveins.Where(x => x.patient_id == id).FirstOrDefault();
+            if (c == null)
+            {
+                return HttpNotFound();
+            }
             db.Facialveins.Remove(c);
             db.SaveChanges();
             TempData["saveMessage"] = "Record deleted Successfully";
             return View("Create");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
     }

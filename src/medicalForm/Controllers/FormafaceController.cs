@@ -13,6 +13,8 @@ namespace PatientForms.Controllers
         {
             return View();
         }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(Formaface b)
         {
             try
@@ -35,6 +37,8 @@ namespace PatientForms.Controllers
             return View(c);
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Update(Formaface b)
         {
             
@@ -195,5 +199,14 @@ namespace PatientForms.Controllers
                 }
                 return RedirectToAction("Edit", "Formaface", new { id = b.client_id });
             }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

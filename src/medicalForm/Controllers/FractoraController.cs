@@ -13,6 +13,8 @@ namespace PatientForms.Controllers
         {
             return View();
         }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(Fractora f)
         {
             try
@@ -37,6 +39,8 @@ namespace PatientForms.Controllers
         }
 
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Update(Fractora f)
         {
             try
@@ -167,6 +171,15 @@ namespace PatientForms.Controllers
                 TempData["updateMessage"] = "Record Not Updated...";
             }
             return RedirectToAction("Edit", "Fractora", new { id = f.patient_id });
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

@@ -15,6 +15,8 @@ namespace PatientForms.Controllers
             return View();
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(Billing b)
         {
             try
@@ -37,6 +39,8 @@ namespace PatientForms.Controllers
             return View(records);
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Update(Billing b)
         {
             try
@@ -69,6 +73,15 @@ namespace PatientForms.Controllers
                 TempData["updateMessage"] = "Record not Updated...";
             }
             return RedirectToAction("Edit", "Billing", new { id = b.patient_id });
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

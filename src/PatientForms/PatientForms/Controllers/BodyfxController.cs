@@ -15,6 +15,8 @@ namespace PatientForms.Controllers
             return View();
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Save(Bodyfx b)
         {
             try
@@ -37,6 +39,8 @@ namespace PatientForms.Controllers
             return View(records);
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Update(Bodyfx b)
         {
             try
@@ -195,6 +199,15 @@ namespace PatientForms.Controllers
                 TempData["updateMessage"] = "Record not Updated...";
             }
             return RedirectToAction("Edit", "Bodyfx", new { id = b.client_id });
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
